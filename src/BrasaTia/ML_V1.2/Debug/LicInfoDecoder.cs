@@ -18,8 +18,8 @@ namespace LicInfoDecoder
         public string Decode(string msgEnc64)
         {
             byte[] dataBytes = Convert.FromBase64String(msgEnc64);
-            byte[] pLaindataBytes = Decryptor.Decrypt(dataBytes);
-            return Encoding.UTF8.GetString(pLaindataBytes);
+            byte[] plainDataBytes = Decryptor.Decrypt(dataBytes);
+            return Encoding.UTF8.GetString(plainDataBytes);
         }
     }
 }
